@@ -37,7 +37,7 @@ namespace MELVANIA.StoreSystem {
             set { SetProperty(ref capacity, value); }
         }
 
-        public string 标签 {
+        public string Label {
             get { return label; }
             set { SetProperty(ref label, value); }
         }

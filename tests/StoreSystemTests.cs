@@ -136,9 +136,9 @@ namespace MELVANIA.StoreSystem.Tests {
             bag.PropertyChanged += (sender , e) => names.Add(e.PropertyName);
             bag.Capacity = 20;
             bag.Capacity = 20;
-            bag.标签 = "背包";
-            bag.标签 = "背包";
-            Assert.Equal(new[] { "Capacity" , "标签" } , names);
+            bag.Label = "背包";
+            bag.Label = "背包";
+            Assert.Equal(new[] { "Capacity" , "Label" } , names);
         }
     }
 }
