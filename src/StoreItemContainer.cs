@@ -59,13 +59,11 @@ namespace MELVANIA.StoreSystem {
         }
 
         public IItemType GetItemTypeById(ulong id) {
-            var ret = mTypeStore.FirstOrDefault(x => x.Id == id);
-            return ret;
+            return mTypeStore.FirstOrDefault(x => x.Id == id);
         }
         public IStoreItem GetDataItemById(ulong id) {
             // Returns null when no item has the id.
-            var ret = StoreItems?.FirstOrDefault(x => x.Id == id);
-            return ret;
+            return StoreItems?.FirstOrDefault(x => x.Id == id);
         }
 
         /// <summary>
